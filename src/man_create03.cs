@@ -1,0 +1,91 @@
+using UnityEngine ;
+
+public class man_create03 : MonoBehaviour {
+
+	public GameObject man01_01;
+	public GameObject man01_02;
+	public GameObject man01_03;
+	private SpriteRenderer img_man01_01;
+	private SpriteRenderer img_man01_02;
+	private SpriteRenderer img_man01_03;
+	private float second;
+	private int disp_man;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		Vector2 pos = transform.position;
+		Vector2 scale = transform.localScale;
+		
+		second += Time.deltaTime;
+
+		// There is no forced first spawn here, so the first character appears only after
+		// man_second has passed.
+		if(second >= Inisial.man_second && Inisial.game_goal!=1){
+
+			// Active on floors 1 to 4; the timer resets each interval even when nothing spawns.
+			if(Inisial.floor == 1 || Inisial.floor == 2 || Inisial.floor == 3 || Inisial.floor == 4)
+			{
+
+				GameObject man1 = Instantiate(man01_01)as GameObject;
+				GameObject man2 = Instantiate(man01_02)as GameObject;
+				GameObject man3 = Instantiate(man01_03)as GameObject;
+				
+				pos.x = 16.0f;
+				pos.y = 17.35f;
+				man1.transform.position = pos;
+				man2.transform.position = pos;
+				man3.transform.position = pos;
+				
+				scale.x = 0.5f;
+				scale.y = 0.5f;
+				man1.transform.localScale = scale;
+				man2.transform.localScale = scale;
+				man3.transform.localScale = scale;
+				
+				man1.name = man01_01.name;
+				// The tag is set on the prefab, not the clone, so only later clones carry it.
+				man01_01.tag = "man01";
+				man2.name = man01_02.name;
+				man01_02.tag = "man02";
+				man3.name = man01_03.name;
+				man01_03.tag = "man03";
+				
+				img_man01_01 = man1.GetComponent<SpriteRenderer>();
+				img_man01_02 = man2.GetComponent<SpriteRenderer>();
+				img_man01_03 = man3.GetComponent<SpriteRenderer>();
+				
+				// Sorting order 11 places this floor behind floors 1 and 2, which use 15 and 13.
+				img_man01_01.sortingOrder = 11;
+				img_man01_02.sortingOrder = 11;
+				img_man01_03.sortingOrder = 11;
+
+				disp_man = Random.Range(0,3);
+
+				switch(disp_man){
+
+					case 0:
+						man1.SetActive(true);
+						break;
+					
+					case 1:
+						man2.SetActive(true);
+						break;
+					
+					case 2:
+						man3.SetActive(true);
+						break;
+				}
+			}
+
+			second = 0f;
+
+		}
+
+	}//Update
+}//class

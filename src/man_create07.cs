@@ -1,0 +1,91 @@
+using UnityEngine ;
+
+public class man_create07 : MonoBehaviour {
+
+	public GameObject man01_01;
+	public GameObject man01_02;
+	public GameObject man01_03;
+	private SpriteRenderer img_man01_01;
+	private SpriteRenderer img_man01_02;
+	private SpriteRenderer img_man01_03;
+	private float second;
+	private int disp_man;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		Vector2 pos = transform.position;
+		Vector2 scale = transform.localScale;
+		
+		second += Time.deltaTime;
+
+		// The first spawn waits a full man_second interval.
+		if(second >= Inisial.man_second && Inisial.game_goal!=1){
+			
+			// Active on floors 5 to 8; the timer resets each interval even when nothing spawns.
+			if(Inisial.floor == 5 || Inisial.floor == 6 || Inisial.floor == 7 || Inisial.floor == 8)
+			{
+
+				GameObject man1 = Instantiate(man01_01)as GameObject;
+				GameObject man2 = Instantiate(man01_02)as GameObject;
+				GameObject man3 = Instantiate(man01_03)as GameObject;
+				
+				pos.x = 16.0f;
+				pos.y = 43.1f;
+				man1.transform.position = pos;
+				man2.transform.position = pos;
+				man3.transform.position = pos;
+				
+				scale.x = 0.5f;
+				scale.y = 0.5f;
+				man1.transform.localScale = scale;
+				man2.transform.localScale = scale;
+				man3.transform.localScale = scale;
+				
+				man1.name = man01_01.name;
+				// The tag is set on the prefab, not the clone, so only later clones carry it.
+				man01_01.tag = "man01";
+				man2.name = man01_02.name;
+				man01_02.tag = "man02";
+				man3.name = man01_03.name;
+				man01_03.tag = "man03";
+				
+				img_man01_01 = man1.GetComponent<SpriteRenderer>();
+				img_man01_02 = man2.GetComponent<SpriteRenderer>();
+				img_man01_03 = man3.GetComponent<SpriteRenderer>();
+				
+				// Sorting order 3 continues the step of two per floor, so higher floors draw
+				// further back.
+				img_man01_01.sortingOrder = 3;
+				img_man01_02.sortingOrder = 3;
+				img_man01_03.sortingOrder = 3;
+
+				disp_man = Random.Range(0,3);
+
+				switch(disp_man){
+					
+					case 0:
+						man1.SetActive(true);
+						break;
+						
+					case 1:
+						man2.SetActive(true);
+						break;
+						
+					case 2:
+						man3.SetActive(true);
+						break;
+				}
+			}
+
+			second = 0f;
+
+		}
+		
+	}//Update
+}//class
