@@ -33,6 +33,7 @@ public class countdown : MonoBehaviour {
 				count--;
 
 				if (count == 3) {
+					second = 0;
 					return;
 				} else if (count == 2) {
 					img_counter.sprite = cnt02;
