@@ -223,8 +223,14 @@ public class bba_dash : MonoBehaviour {
 		img_floor = obj_floor.GetComponent<Image> ();
 		// Inisial's members are read through the type name, so they are static and keep their
 		// values across scene loads. floor is reset to 1 here because a value of 8 left over from
-		// an earlier clear would make Update start the exit run straight away.
+		// an earlier clear would make Update start the exit run straight away. A climb's other
+		// state is reset too: a game_goal of 1 left over would ignore every tap, a game_over of 1
+		// would close the stage at once, and a game_start of 2 would run the clock before the
+		// countdown.
 		Inisial.floor = 1;
+		Inisial.game_start = 0;
+		Inisial.game_goal = 0;
+		Inisial.game_over = 0;
 		img_floor.sprite = floor01;
 	}
 
