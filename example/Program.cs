@@ -62,9 +62,7 @@ public static class Program {
 	static void status (string scene, int second) {
 		string line = second + "s " + scene + "  level " + Inisial.level + "  floor " + Inisial.floor;
 		if (scene == "stage_move") {
-			Vector3 bba = scenes.objs["bba" + Inisial.level.ToString ("00")].transform.position;
-			int walkers = UnityEngine.Object.FindObjectsOfType<man01_move> ().Length + UnityEngine.Object.FindObjectsOfType<man02_move> ().Length;
-			line += "  x " + bba.x.ToString ("0.0", CultureInfo.InvariantCulture) + "  clock " + digit ("time01") + digit ("time02") + ":" + digit ("time03") + digit ("time04") + "  walkers " + walkers;
+			line += "  x " + scenes.bba.position.x.ToString ("0.0", CultureInfo.InvariantCulture) + "  clock " + digit ("time01") + digit ("time02") + ":" + digit ("time03") + digit ("time04") + "  walkers " + scenes.walkers ().Count;
 		}
 		Console.WriteLine (line);
 	}

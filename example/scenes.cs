@@ -84,10 +84,20 @@ public static class scenes {
 		fade.AddComponent<Fade_inout> ();
 	}
 
+	// The stage's character: the one of Inisial.level.
+	public static Transform bba { get { return objs["bba" + Inisial.level.ToString ("00")].transform; } }
+
+	// The walkers out on the stairs.
+	public static List<GameObject> walkers () {
+		List<GameObject> found = new List<GameObject> ();
+		foreach (man01_move m in Object.FindObjectsOfType<man01_move> ()) found.Add (m.gameObject);
+		foreach (man02_move m in Object.FindObjectsOfType<man02_move> ()) found.Add (m.gameObject);
+		return found;
+	}
+
 	// The stairs are the scene's: keeps the stage's character at its floor's height.
 	public static void stairs () {
 		if (Application.loadedLevelName != "stage_move") return;
-		Transform bba = objs["bba" + Inisial.level.ToString ("00")].transform;
 		bba.position = new Vector3 (bba.position.x, heights[Inisial.floor - 1], bba.position.z);
 	}
 

@@ -27,7 +27,7 @@ public class game_test {
 	}
 
 	protected static bba_dash dash { get { return obj ("bba_dash").GetComponent<bba_dash> (); } }
-	protected static Transform bba { get { return obj ("bba" + Inisial.level.ToString ("00")).transform; } }
+	protected static Transform bba { get { return scenes.bba; } }
 
 	// Runs frames; false once the scene has ended.
 	protected static bool run (int frames) {
@@ -59,12 +59,8 @@ public class game_test {
 		run_until (() => { dash.Btn_Touch (); return Inisial.floor == 8; });
 	}
 
-	// The walkers out on the stairs.
 	protected static List<GameObject> walkers () {
-		List<GameObject> found = new List<GameObject> ();
-		foreach (man01_move m in UnityEngine.Object.FindObjectsOfType<man01_move> ()) found.Add (m.gameObject);
-		foreach (man02_move m in UnityEngine.Object.FindObjectsOfType<man02_move> ()) found.Add (m.gameObject);
-		return found;
+		return scenes.walkers ();
 	}
 
 	protected static int order (GameObject obj) {

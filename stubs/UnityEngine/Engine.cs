@@ -78,13 +78,15 @@ namespace UnityEngine {
 					GameObject a = bodies[i];
 					GameObject b = bodies[j];
 					if (!near (a, b) || !touching.Add ((a, b))) continue;
-					foreach (Component c in a.components.ToArray ()) {
-						if (c is MonoBehaviour s) send (s, "OnTriggerEnter2D", b.GetComponent<Collider2D> ());
-					}
-					foreach (Component c in b.components.ToArray ()) {
-						if (c is MonoBehaviour s) send (s, "OnTriggerEnter2D", a.GetComponent<Collider2D> ());
-					}
+					enter (a, b);
+					enter (b, a);
 				}
+			}
+		}
+
+		static void enter (GameObject obj, GameObject other) {
+			foreach (Component c in obj.components.ToArray ()) {
+				if (c is MonoBehaviour s) send (s, "OnTriggerEnter2D", other.GetComponent<Collider2D> ());
 			}
 		}
 
