@@ -38,8 +38,8 @@ public class man_create01 : MonoBehaviour {
 				if (Inisial.floor == 1 || Inisial.floor == 2)
 				{
 		
-					// All three variants are cloned every time, but only one is activated below;
-					// the others stay as they came from the prefab.
+					// All three variants are cloned every time; one is activated below and the
+					// other two are destroyed.
 					GameObject man1 = Instantiate(man01_01) as GameObject;
 					GameObject man2 = Instantiate(man01_02) as GameObject;
 					GameObject man3 = Instantiate(man01_03) as GameObject;
@@ -82,14 +82,20 @@ public class man_create01 : MonoBehaviour {
 
 						case 0:
 							man1.SetActive(true);
+							Destroy(man2);
+							Destroy(man3);
 							break;
 						
 						case 1:
 							man2.SetActive(true);
+							Destroy(man1);
+							Destroy(man3);
 							break;
 						
 						case 2:
 							man3.SetActive(true);
+							Destroy(man1);
+							Destroy(man2);
 							break;
 					}
 				}

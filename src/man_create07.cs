@@ -71,14 +71,20 @@ public class man_create07 : MonoBehaviour {
 					
 					case 0:
 						man1.SetActive(true);
+						Destroy(man2);
+						Destroy(man3);
 						break;
 						
 					case 1:
 						man2.SetActive(true);
+						Destroy(man1);
+						Destroy(man3);
 						break;
 						
 					case 2:
 						man3.SetActive(true);
+						Destroy(man1);
+						Destroy(man2);
 						break;
 				}
 			}

@@ -15,6 +15,11 @@ public class walker_test : game_test {
 		return walkers ().First (w => order (w) == sorting_order);
 	}
 
+	// Walker objects out of sight: the 24 prefabs, and any clone left hidden.
+	static int hidden () {
+		return Object.FindObjectsOfType<man01_move> (true).Length + Object.FindObjectsOfType<man02_move> (true).Length - walkers ().Count;
+	}
+
 	[Fact]
 	public void spawners_01_and_02_send_a_walker_at_once_then_every_man_second () {
 		scenes.stage_move ();
@@ -37,6 +42,7 @@ public class walker_test : game_test {
 			List<GameObject> out_before = walkers ();
 			run (125);
 			Assert.Equal (orders_by_floor[floor - 1], string.Join (" ", walkers ().Except (out_before).Select (order).OrderBy (o => o)));
+			Assert.Equal (24, hidden ());
 		}
 		scenes.stage_move ();
 		run (1);

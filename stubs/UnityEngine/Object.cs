@@ -19,12 +19,13 @@ namespace UnityEngine {
 			((GameObject)obj).destroyed = true;
 		}
 
-		// Components of type T on active objects, in the order the objects were created.
-		public static T[] FindObjectsOfType<T> () where T : Component {
+		// Components of type T on active objects (or on all, with includeInactive), in the order the
+		// objects were created.
+		public static T[] FindObjectsOfType<T> (bool includeInactive = false) where T : Component {
 			List<T> found = new List<T> ();
 			foreach (GameObject obj in Engine.objects) {
 				T c = obj.GetComponent<T> ();
-				if (c != null && obj.live) found.Add (c);
+				if (c != null && !obj.destroyed && (obj.live || includeInactive)) found.Add (c);
 			}
 			return found.ToArray ();
 		}
