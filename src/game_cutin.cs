@@ -47,7 +47,6 @@ public class game_cutin : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		Vector2 pos = mask_stage.transform.position;
 		Vector2 scale = mask_stage.transform.localScale;
 
 		//カットイン前

@@ -15,7 +15,7 @@ public class title_cunout : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		Vector2 mask_scale = (Vector2)mask_stage.transform.localScale;
+		Vector2 mask_scale = mask_stage.transform.localScale;
 			start_btn = GameObject.Find("start_btn").gameObject;
 			continue_btn = GameObject.Find("continue_btn").gameObject;
 			etc01_btn = GameObject.Find("etc01").gameObject;
@@ -38,7 +38,7 @@ public class title_cunout : MonoBehaviour {
 		}else{
 			mask_scale.x = 3;
 			mask_scale.y = 3;
-			mask_stage.transform.localScale = (Vector3)mask_scale; 		//マスクのカメラを枠よりでかいもので
+			mask_stage.transform.localScale = mask_scale; 		//マスクのカメラを枠よりでかいもので
 		}
 				
 		
@@ -48,8 +48,7 @@ public class title_cunout : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		Vector2 mask_position = (Vector2)mask_stage.transform.position;
-		Vector2 mask_scale = (Vector2)mask_stage.transform.localScale;
+		Vector2 mask_scale = mask_stage.transform.localScale;
 
 		if(Inisial.title_fade==1 ){
 			start_btn.SetActive(false);
@@ -64,7 +63,7 @@ public class title_cunout : MonoBehaviour {
 			if(mask_scale.x >1f/100){
 				mask_scale.x *= 0.89f; 											//縮めて
 				mask_scale.y *= 0.89f; 											//縮めて
-				mask_stage.transform.localScale = (Vector3)mask_scale; 		//1/100に向かって縮める
+				mask_stage.transform.localScale = mask_scale; 		//1/100に向かって縮める
 			}else{
 				// Cleared before loading so the shrink branch does not run again.
 				Inisial.title_fade = 0;
@@ -79,7 +78,7 @@ public class title_cunout : MonoBehaviour {
 			if(mask_scale.x<25){
 				mask_scale.x *= 1.11f; 												//大きくして
 				mask_scale.y *= 1.11f; 												//大きくして
-				mask_stage.transform.localScale = (Vector3)mask_scale; 		//25に向かって広げる
+				mask_stage.transform.localScale = mask_scale; 		//25に向かって広げる
 			}else{
 				//変数の初期化
 				Inisial.title_fade = 0;
