@@ -18,25 +18,25 @@ public class man02_attach : MonoBehaviour
     void Start()
     {
         //Vector2 型で、manの現在の座標を保存
-        Vector2 v = man.transform.position;
+        Vector2 man_pos = man.transform.position;
         man_anim = man.GetComponent<Animator>();
         // Rise start height; the float stops 15 units above this value.
-        man_y = v.y;
+        man_y = man_pos.y;
     }
 
     // Update is called once per frame
     void Update()
     {
         //Vector2 型で、manの現在の座標を保存
-        Vector2 v = man.transform.position;
+        Vector2 man_pos = man.transform.position;
         // hit_flg is 1 only while floating; it is never reset to 0 before this object is
         // destroyed.
         if (hit_flg == 1)
         {
-            if (v.y <= man_y + 15.0f)
+            if (man_pos.y <= man_y + 15.0f)
             {
-                v.y += Inisial.attach_yspeed;
-                man.transform.position = v;
+                man_pos.y += Inisial.attach_yspeed;
+                man.transform.position = man_pos;
             }
             else
             {

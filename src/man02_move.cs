@@ -12,7 +12,7 @@ public class man02_move : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector2 v = transform.position;
+        Vector2 pos = transform.position;
         // A reached goal clears every walker at once.
         if (Inisial.game_goal == 1)
         {
@@ -21,19 +21,19 @@ public class man02_move : MonoBehaviour
         else
         {
             // Outside x -2.6 to 9.5 the character walks level; inside it also steps down.
-            if (v.x <= -2.6f || v.x >= 9.5f)
+            if (pos.x <= -2.6f || pos.x >= 9.5f)
             {
-                v.x += Inisial.xspeed;
-                transform.position = v;
+                pos.x += Inisial.xspeed;
+                transform.position = pos;
             }
             else
             {
-                v.x += Inisial.xspeed;
-                v.y -= Inisial.yspeed;     //階段を降りているよう下移動座標を増やす
-                transform.position = v;    //新しい座標をキャラクターに設定
+                pos.x += Inisial.xspeed;
+                pos.y -= Inisial.yspeed;     //階段を降りているよう下移動座標を増やす
+                transform.position = pos;    //新しい座標をキャラクターに設定
             }
             // Checked after the move, so the character is removed on the frame it reaches x 16.
-            if (v.x >= 16.0f)
+            if (pos.x >= 16.0f)
             {
                 Destroy(this.gameObject);
             }

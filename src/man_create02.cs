@@ -5,9 +5,9 @@ public class man_create02 : MonoBehaviour {
 	public GameObject man02_01;
 	public GameObject man02_02;
 	public GameObject man02_03;
-	private SpriteRenderer img_man01_01;
-	private SpriteRenderer img_man01_02;
-	private SpriteRenderer img_man01_03;
+	private SpriteRenderer img_man02_01;
+	private SpriteRenderer img_man02_02;
+	private SpriteRenderer img_man02_03;
 	private float second;
 	private int start_flg;
 	private int disp_man;
@@ -63,13 +63,13 @@ public class man_create02 : MonoBehaviour {
 					man3.name = man02_03.name;
 					man02_03.tag = "man03";
 					
-					img_man01_01 = man1.GetComponent<SpriteRenderer>();
-					img_man01_02 = man2.GetComponent<SpriteRenderer>();
-					img_man01_03 = man3.GetComponent<SpriteRenderer>();
+					img_man02_01 = man1.GetComponent<SpriteRenderer>();
+					img_man02_02 = man2.GetComponent<SpriteRenderer>();
+					img_man02_03 = man3.GetComponent<SpriteRenderer>();
 					
-					img_man01_01.sortingOrder = 13;
-					img_man01_02.sortingOrder = 13;
-					img_man01_03.sortingOrder = 13;
+					img_man02_01.sortingOrder = 13;
+					img_man02_02.sortingOrder = 13;
+					img_man02_03.sortingOrder = 13;
 
 					// Picks 0, 1 or 2 because the int overload of Random.Range excludes the
 					// maximum.

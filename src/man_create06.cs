@@ -5,9 +5,9 @@ public class man_create06 : MonoBehaviour {
 	public GameObject man02_01;
 	public GameObject man02_02;
 	public GameObject man02_03;
-	private SpriteRenderer img_man01_01;
-	private SpriteRenderer img_man01_02;
-	private SpriteRenderer img_man01_03;
+	private SpriteRenderer img_man02_01;
+	private SpriteRenderer img_man02_02;
+	private SpriteRenderer img_man02_03;
 	private float second;
 	private int disp_man;
 
@@ -54,15 +54,15 @@ public class man_create06 : MonoBehaviour {
 				man3.name = man02_03.name;
 				man02_03.tag = "man03";
 				
-				img_man01_01 = man1.GetComponent<SpriteRenderer>();
-				img_man01_02 = man2.GetComponent<SpriteRenderer>();
-				img_man01_03 = man3.GetComponent<SpriteRenderer>();
+				img_man02_01 = man1.GetComponent<SpriteRenderer>();
+				img_man02_02 = man2.GetComponent<SpriteRenderer>();
+				img_man02_03 = man3.GetComponent<SpriteRenderer>();
 				
 				// Sorting order 5 continues the step of two per floor, so higher floors draw
 				// further back.
-				img_man01_01.sortingOrder = 5;
-				img_man01_02.sortingOrder = 5;
-				img_man01_03.sortingOrder = 5;
+				img_man02_01.sortingOrder = 5;
+				img_man02_02.sortingOrder = 5;
+				img_man02_03.sortingOrder = 5;
 
 				disp_man = Random.Range(0,3);
 
