@@ -29,8 +29,7 @@ public class man02_attach : MonoBehaviour
     {
         //Vector2 型で、manの現在の座標を保存
         Vector2 man_pos = man.transform.position;
-        // hit_flg is 1 only while floating; it is never reset to 0 before this object is
-        // destroyed.
+        // hit_flg is 1 only while floating; it goes back to 0 as this object is destroyed.
         if (hit_flg == 1)
         {
             if (man_pos.y <= man_y + 15.0f)
@@ -41,7 +40,7 @@ public class man02_attach : MonoBehaviour
             else
             {
                 hit_flg = 0;
-                // Destroys this script's object, not man, so man stays where it stopped.
+                // Destroys this script's object, the walker that carries it.
                 Destroy(this.gameObject);
             }
         }

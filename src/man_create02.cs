@@ -40,8 +40,7 @@ public class man_create02 : MonoBehaviour {
 					GameObject man2 = Instantiate(man02_02) as GameObject;
 					GameObject man3 = Instantiate(man02_03) as GameObject;
 					
-					// Starting at x -10 while man01_move always subtracts xspeed, so direction
-					// depends on that speed's sign.
+					// Starting at x -10; man02_move adds xspeed, so these walk toward +x.
 					pos.x = -10f;
 					pos.y = 10.88f;
 					man1.transform.position = pos;
