@@ -79,7 +79,7 @@ public class stage_test : game_test {
 			float x = bba.position.x;
 			Assert.Equal (floor > 1, dash.floor_Snd.isPlaying);
 			dash.Btn_Touch ();
-			Assert.Equal (x + (floor % 2 == 1 ? 0.5f : -0.5f), bba.position.x, 4);
+			Assert.Equal (x + (floor % 2 == 1 ? Inisial.bba_xspeed : -Inisial.bba_xspeed), bba.position.x, 4);
 			if (Inisial.floor != floor) {
 				turns.Add (floor + ">" + Inisial.floor + " x " + bba.position.x + " order " + order (bba.gameObject) + " facing " + bba.localScale.x
 					+ " " + obj ("floor").GetComponent<Image> ().sprite.name + " " + obj ("floor0" + Inisial.floor + "_base").activeSelf);
@@ -106,13 +106,13 @@ public class stage_test : game_test {
 		float x = bba.position.x;
 		float cam_x = obj ("mainCamera").transform.position.x;
 		run (1);
-		Assert.Equal (x + 0.1f, bba.position.x, 4);
+		Assert.Equal (x + Inisial.bba_cxspeed, bba.position.x, 4);
 		dash.Btn_Touch ();
 		Assert.Equal (1, Inisial.game_goal);
-		Assert.Equal (x + 0.1f, bba.position.x, 4);
+		Assert.Equal (x + Inisial.bba_cxspeed, bba.position.x, 4);
 		run (1);
 		dash.Btn_Touch ();
-		Assert.Equal (x + 0.2f, bba.position.x, 4);
+		Assert.Equal (x + 2 * Inisial.bba_cxspeed, bba.position.x, 4);
 		Assert.Equal (cam_x, obj ("mainCamera").transform.position.x);
 		Assert.InRange (run_to_scene_end (), 45, 50);
 		Assert.True (bba.position.x >= 15);

@@ -61,8 +61,8 @@ public class walker_test : game_test {
 		Assert.Equal (15.9f, man01.transform.position.x, 4);
 		Assert.Equal (-9.9f, man02.transform.position.x, 4);
 		run (230);
-		// one floor down across the stairs: 11.65 and 12.1 units of x at 0.055 down a 0.1 step
-		Assert.Equal (4.45f - 117 * 0.055f, man01.transform.position.y, 1);
+		// one floor down across the stairs: 11.65 and 12.1 units of x, yspeed down each xspeed step
+		Assert.Equal (4.45f - 117 * Inisial.yspeed, man01.transform.position.y, 1);
 		Assert.Contains (man01, walkers ());
 		run (10);
 		Assert.DoesNotContain (man01, walkers ());
@@ -70,7 +70,7 @@ public class walker_test : game_test {
 		run (20);
 		Assert.DoesNotContain (man02, walkers ());
 		Assert.True (man02.transform.position.x >= 16);
-		Assert.Equal (10.88f - 121 * 0.055f, man02.transform.position.y, 1);
+		Assert.Equal (10.88f - 121 * Inisial.yspeed, man02.transform.position.y, 1);
 		Assert.NotEmpty (walkers ());
 		Inisial.game_goal = 1;
 		run (1);
@@ -94,7 +94,7 @@ public class walker_test : game_test {
 		run (1);
 		touch (walker);
 		Assert.False (attach.scream03_sound.isPlaying);
-		Assert.Equal (y + 2 * 0.3f, walker.transform.position.y, 3);
+		Assert.Equal (y + 2 * Inisial.attach_yspeed, walker.transform.position.y, 3);
 		run (47);
 		Assert.Contains (walker, walkers ());
 		run (3);
